@@ -8,6 +8,7 @@ using Org.BouncyCastle.Security;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
+using X509Certificate = Org.BouncyCastle.X509.X509Certificate;
 
 internal static class Launcher
 {
@@ -96,17 +97,17 @@ internal static class Launcher
                         AsenkronKomut = true;
                         try
                         {
-                            string ImzalanacakDurum = ConfigReader.Val(ConfigurationManager.AppSettings["ImzalanacakDurum"]);
-                            string folderPath = ConfigReader.Val(ConfigurationManager.AppSettings["ImzalanacakKlasor"]);
-                            string OutputPath = ConfigReader.Val(ConfigurationManager.AppSettings["ImzalananKlasor"]);
-                            bool IDKartIleImzala = ConfigReader.BoolVal(ConfigurationManager.AppSettings["IDKartIleImzala"]);
-                            string CertifThumb = ConfigReader.Val(ConfigurationManager.AppSettings["CertifThumb"]);
-                            string CertifOU = ConfigReader.Val(ConfigurationManager.AppSettings["CertifOU"]);
-                            bool UsbTokenIleImzala = ConfigReader.BoolVal(ConfigurationManager.AppSettings["UsbTokenIleImzala"]);
-                            string PinInput = ConfigReader.Val(ConfigurationManager.AppSettings["PinInput"]);
-                            string KamuLDAP = ConfigReader.Val(ConfigurationManager.AppSettings["KamuLDAP"]);
-                            string KamuOCSP = ConfigReader.Val(ConfigurationManager.AppSettings["KamuOCSP"]);
-                            string HataliKlasoru = ConfigReader.Val(ConfigurationManager.AppSettings["HataliKlasoru"]);
+                            string ImzalanacakDurum = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["ImzalanacakDurum"]);
+                            string folderPath = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["ImzalanacakKlasor"]);
+                            string OutputPath = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["ImzalananKlasor"]);
+                            bool IDKartIleImzala = ConfigReader.IsTrue(ConfigurationManager.AppSettings["IDKartIleImzala"]);
+                            string CertifThumb = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["CertifThumb"]);
+                            string CertifOU = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["CertifOU"]);
+                            bool UsbTokenIleImzala = ConfigReader.IsTrue(ConfigurationManager.AppSettings["UsbTokenIleImzala"]);
+                            string PinInput = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["PinInput"]);
+                            string KamuLDAP = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["KamuLDAP"]);
+                            string KamuOCSP = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["KamuOCSP"]);
+                            string HataliKlasoru = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["HataliKlasoru"]);
 
                             // Signing runs only when both the staging folder and the source folder
                             // exist; otherwise the pass does nothing and still skips the window.

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Microsoft.Win32;
-using PrjEvnolixDSignRegDLL;
 
 public sealed class RegistrationForm : System.Windows.Forms.Form
 {
@@ -187,8 +186,8 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 				AppState2.re = this.codeLabel.Text;
 				AppState2.rg = text;
 				RegistryKey registryKey = Registration.xf();
-				registryKey.CreateSubKey(Registration.jk()).SetValue(StringDecoder.vo(-180807543), ConfigReader.va(text));
-				registryKey.CreateSubKey(Registration.jk()).SetValue(StringDecoder.vo(-180807498), ConfigReader.va(this.codeLabel.Text));
+				registryKey.CreateSubKey(Registration.jk()).SetValue(StringDecoder.vo(-180807543), ConfigReader.Encrypt(text));
+				registryKey.CreateSubKey(Registration.jk()).SetValue(StringDecoder.vo(-180807498), ConfigReader.Encrypt(this.codeLabel.Text));
 				AppState2.ProcessOnSchedule = true;
 				AppState2.ProcessOnStartup = false;
 				// The Owner must be a MainForm, otherwise this cast throws.

@@ -19,6 +19,11 @@ internal static class StringDecoder
 
     private static readonly Dictionary<int, string> cache = new Dictionary<int, string>(733);
 
+    public static string vo(int id)
+    {
+        return StringDecoder.GetResourceString(id);
+    }
+
     [MethodImpl(MethodImplOptions.NoInlining)]
     public static string GetResourceString(int id)
     {
