@@ -21,19 +21,29 @@ public sealed class SigningJob
     // folder under its own name. The source folder is where the caller moves the originals.
     public void SignFiles(SigningProfile profile, string stagingFolder, string outputFolder, string sourceFolder, bool withCertificate, string ldap, string ocsp, string errorFolder)
     {
-        AsymmetricAlgorithm key = null;
-        foreach (string file in Directory.GetFiles(stagingFolder))
+        string[] files = Array.FindAll(Directory.GetFiles(stagingFolder), f => Path.GetExtension(f).ToUpper() == ".XML");
+        if (files.Length == 0)
         {
-            if (Path.GetExtension(file).ToUpper() != ".XML")
-            {
-                continue;
-            }
+            return;
+        }
+        AsymmetricAlgorithm key;
+        try
+        {
+            key = SigningJob.SigningKey(profile, withCertificate, ldap, ocsp);
+        }
+        catch (Exception)
+        {
+            // The directory or the responder gave no usable answer.
+            key = null;
+        }
+        foreach (string file in files)
+        {
             string fileName = Path.GetFileName(file);
             try
             {
                 if (key == null)
                 {
-                    key = SigningJob.SigningKey(profile, withCertificate, ldap, ocsp);
+                    throw new CryptographicException("No signing key may be used.");
                 }
                 XmlDocument document = new XmlDocument();
                 document.PreserveWhitespace = true;
@@ -63,22 +73,19 @@ public sealed class SigningJob
         }
     }
 
-    // The key to sign with: the certificate's private key, or the token's. When an OCSP address is
-    // given, only a good status of the signing certificate lets it be used.
+    // The key to sign with: the certificate's private key, or the token's; null when there is
+    // none. When an OCSP address is given, only a good status of the signing certificate lets it
+    // be used.
     private static AsymmetricAlgorithm SigningKey(SigningProfile profile, bool withCertificate, string ldap, string ocsp)
     {
         if (profile.Certificate == null || profile.Chain.Count == 0)
         {
-            throw new CryptographicException("The profile has no signing certificate.");
+            return null;
         }
         AsymmetricAlgorithm key = withCertificate ? profile.Certificate.PrivateKey : profile.TokenKey;
-        if (key == null)
+        if (key == null || (ocsp != string.Empty && !SigningJob.IsGood(profile, ldap, ocsp)))
         {
-            throw new CryptographicException("The profile has no private key.");
-        }
-        if (ocsp != string.Empty && !SigningJob.IsGood(profile, ldap, ocsp))
-        {
-            throw new CryptographicException("The signing certificate's status is not good.");
+            return null;
         }
         return key;
     }
