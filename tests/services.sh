@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Test PKI and the stand-ins for the public CA's services, all under tests/work:
-# a CA, a valid signer, a revoked signer and a token signer made with OpenSSL; the signers
-# imported into Mono's certificate store (XDG_CONFIG_HOME=tests/work/config); slapd holding
+# a CA, a valid signer, a revoked signer and a token signer made with OpenSSL (the first two
+# from the fixed keys beside this script); the store signers imported into Mono's certificate
+# store (XDG_CONFIG_HOME=tests/work/config); slapd holding
 # the CA on ldap://127.0.0.1:$LDAP_PORT/dc=test,dc=local; `openssl ocsp` answering from the
 # CA's database on http://127.0.0.1:$OCSP_PORT/; SoftHSM2 standing in for the USB token.
 # Usage: bash tests/services.sh start|stop. start writes tests/work/env to be sourced.
@@ -30,7 +31,10 @@ openssl x509 -in ca.pem -outform der -out ca.der
 : > index.txt
 for s in signer:1001 revoked:1002 token:1003; do
   n=${s%%:*}; serial=${s##*:}
-  openssl req -newkey rsa:2048 -nodes -keyout $n.key -out $n.csr -subj "/O=Test/CN=Test $n" 2>/dev/null
+  # The store signers' keys are fixed (tests/signer.key, tests/revoked.key): Mono's store gives
+  # some keys back without their private key, and these two are seen to come back with it.
+  if [ -f ../$n.key ]; then cp ../$n.key $n.key; else openssl genrsa -out $n.key 2048 2>/dev/null; fi
+  openssl req -new -key $n.key -out $n.csr -subj "/O=Test/CN=Test $n" 2>/dev/null
   openssl x509 -req -in $n.csr -CA ca.pem -CAkey ca.key -set_serial 0x$serial -days 365 -out $n.pem 2>/dev/null
   expiry=$(date -u -d "+365 days" +%y%m%d%H%M%SZ)
   if [ $n = revoked ]; then
