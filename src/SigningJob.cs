@@ -36,6 +36,12 @@ public sealed class SigningJob
             // The directory or the responder gave no usable answer.
             key = null;
         }
+        // The chain goes into each file's KeyInfo; it is the same for the whole pass.
+        KeyInfoX509Data chainData = new KeyInfoX509Data();
+        foreach (Org.BouncyCastle.X509.X509Certificate certificate in profile.Chain)
+        {
+            chainData.AddCertificate(new X509Certificate2(certificate.GetEncoded()));
+        }
         foreach (string file in files)
         {
             string fileName = Path.GetFileName(file);
@@ -55,11 +61,6 @@ public sealed class SigningJob
                 reference.AddTransform(new XmlDsigEnvelopedSignatureTransform());
                 reference.DigestMethod = SignedXml.XmlDsigSHA256Url;
                 signedXml.AddReference(reference);
-                KeyInfoX509Data chainData = new KeyInfoX509Data();
-                foreach (Org.BouncyCastle.X509.X509Certificate certificate in profile.Chain)
-                {
-                    chainData.AddCertificate(new X509Certificate2(certificate.GetEncoded()));
-                }
                 signedXml.KeyInfo = new KeyInfo();
                 signedXml.KeyInfo.AddClause(chainData);
                 signedXml.ComputeSignature();
