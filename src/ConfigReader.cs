@@ -180,8 +180,7 @@ public sealed class ConfigReader
         {
             return result;
         }
-        DateTime.TryParse(value.ToString(), out result);
-        return result;
+        return DateTime.TryParse(value.ToString(), out result) ? result : DateTime.Now;
     }
 
     public static string JoinWithCommas(string[] values)
@@ -275,6 +274,10 @@ public sealed class ConfigReader
             '/',
             '-'
         });
+        if (parts.Length < 3)
+        {
+            return text;
+        }
         result = parts[2] + StringDecoder.GetResourceString(-180795365) + parts[1] + StringDecoder.GetResourceString(-180795365) + parts[0];
         return result;
     }
@@ -292,6 +295,10 @@ public sealed class ConfigReader
             if (text.Contains(StringDecoder.GetResourceString(-180795365)))
             {
                 result = text.Replace(StringDecoder.GetResourceString(-180795365), string.Empty);
+            }
+            else
+            {
+                result = text;
             }
         }
         return result;
@@ -325,9 +332,9 @@ public sealed class ConfigReader
             Encoding encoding = new UTF8Encoding();
             return encoding.GetString(memoryStream.ToArray());
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-            return ex.Message;
+            throw;
         }
     }
 

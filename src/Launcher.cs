@@ -92,7 +92,7 @@ internal static class Launcher
                     string FirstArg = Args[1].Trim();
                     // The prefix test ignores case, so any first argument beginning with this word
                     // runs a headless signing pass and suppresses the main window.
-                    if (FirstArg.ToLower().StartsWith("sensysimzala"))
+                    if (FirstArg.ToLowerInvariant().StartsWith("sensysimzala"))
                     {
                         AsenkronKomut = true;
                         try
@@ -195,6 +195,7 @@ internal static class Launcher
                         }
                         catch (Exception)
                         {
+                            System.Environment.ExitCode = 1;
                         }
                     }
                 }

@@ -90,6 +90,8 @@ public class ConfigReaderTests
         Assert.Equal(1.00m, ConfigReader.ToDecimal("true"));
         Assert.Equal(7m, ConfigReader.ToDecimal("7"));
         Assert.Equal(0m, ConfigReader.ToDecimal("abc"));
+        Assert.True((System.DateTime.Now - ConfigReader.ToDateTime("not a date")).TotalMinutes < 1);
+        Assert.Equal("20261213", ConfigReader.ReverseDateParts("20261213"));
     }
 
     [Fact]
