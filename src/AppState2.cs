@@ -16,7 +16,7 @@ public static class AppState2
     public static bool ProcessOnSchedule;
 
     // The registration server's part of the registration URL.
-    public static string ra = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["RegistrationServer"]);
+    public static string RegistrationServer = ConfigReader.ToStringOrEmpty(ConfigurationManager.AppSettings["RegistrationServer"]);
 
     // The registered code and the licence text.
     public static string re = string.Empty;
@@ -33,7 +33,7 @@ public static class AppState2
     }
 
     // The title of the program's message boxes.
-    public static string xk()
+    public static string Title()
     {
         return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(typeof(AppState2).Assembly, typeof(AssemblyProductAttribute))).Product;
     }

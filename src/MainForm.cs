@@ -6,7 +6,7 @@ using System.Windows.Forms;
 public sealed class MainForm : Form
 {
     // Set by RegistrationForm before it closes this form after a successful registration.
-    public bool cq;
+    public bool Registered;
 
     private readonly string code = Registration.MachineCode();
 
@@ -32,7 +32,7 @@ public sealed class MainForm : Form
         this.ClientSize = new Size(320, 85);
         this.FormBorderStyle = FormBorderStyle.FixedDialog;
         this.StartPosition = FormStartPosition.CenterScreen;
-        this.Text = AppState2.xk();
+        this.Text = AppState2.Title();
         this.FormClosing += new FormClosingEventHandler(this.OnFormClosing);
     }
 
@@ -57,6 +57,6 @@ public sealed class MainForm : Form
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        this.DialogResult = this.cq ? DialogResult.OK : DialogResult.Cancel;
+        this.DialogResult = this.Registered ? DialogResult.OK : DialogResult.Cancel;
     }
 }

@@ -11,7 +11,7 @@ public sealed class MainForm2 : Form
         titleLabel.AutoSize = true;
         titleLabel.Font = new Font(this.Font.FontFamily, 12f, FontStyle.Bold);
         titleLabel.Location = new Point(12, 12);
-        titleLabel.Text = AppState2.xk();
+        titleLabel.Text = AppState2.Title();
         Label codeLabel = new Label();
         codeLabel.AutoSize = true;
         codeLabel.Location = new Point(12, 45);
@@ -21,7 +21,7 @@ public sealed class MainForm2 : Form
         this.ClientSize = new Size(360, 80);
         this.ShowInTaskbar = AppState.Visible;
         this.StartPosition = FormStartPosition.CenterScreen;
-        this.Text = AppState2.xk();
+        this.Text = AppState2.Title();
     }
 
     protected override void SetVisibleCore(bool value)

@@ -16,7 +16,7 @@ public static class Registration
     }
 
     // A new session id for each registration dialog, derived from the code.
-    public static string xh(string code)
+    public static string NewSessionId(string code)
     {
         return AppState2.rj(code + Guid.NewGuid().ToString("N"));
     }

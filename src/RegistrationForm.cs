@@ -65,7 +65,7 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 		this.codeLabel.Text = code.ToUpper();
 		this.userIdTextBox.Text = code.ToUpper();
 		this.userIdTextBox.ReadOnly = true;
-		this.sessionId = Registration.xh(code);
+		this.sessionId = Registration.NewSessionId(code);
 		// A new registration opens in login-only mode; otherwise the full details form is shown.
 		if (bNew)
 		{
@@ -109,7 +109,7 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 			// This value is derived from the user id, not from the password the user typed.
 			string userPassword = AppState2.rj(userId);
 			string session = this.sessionId;
-			this.browser.Navigate(StringDecoder.vo(-180812839) + AppState2.ra
+			this.browser.Navigate(StringDecoder.vo(-180812839) + AppState2.RegistrationServer
 				+ StringDecoder.vo(-180812225) + System.Uri.EscapeDataString(userId)
 				+ StringDecoder.vo(-180807232) + password
 				+ StringDecoder.vo(-180807183) + surname
@@ -144,7 +144,7 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 			// Login mode also sends the middle name, which is empty unless the user typed one
 			// before switching modes.
 			string middleName = System.Uri.EscapeDataString(this.middleNameTextBox.Text);
-			this.browser.Navigate(StringDecoder.vo(-180812839) + AppState2.ra
+			this.browser.Navigate(StringDecoder.vo(-180812839) + AppState2.RegistrationServer
 				+ StringDecoder.vo(-180812225) + System.Uri.EscapeDataString(userId)
 				+ StringDecoder.vo(-180807232) + password
 				+ StringDecoder.vo(-180807199) + middleName
@@ -194,7 +194,7 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 				MainForm mainForm = (MainForm)this.Owner;
 				// This flag is set on the owner before it is closed, so the owner's closing logic
 				// sees it.
-				mainForm.cq = true;
+				mainForm.Registered = true;
 				mainForm.Close();
 				this.Close();
 			}
@@ -210,14 +210,14 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 			{
 				this.registerButton.Visible = true;
 				this.waitButton.Visible = false;
-				MessageBox.Show(StringDecoder.vo(-180812881), AppState2.xk(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(StringDecoder.vo(-180812881), AppState2.Title(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			this.registerButton.Visible = true;
 			this.waitButton.Visible = false;
 			// For any other failure the server's own text, cut out between the same two markers as
 			// on success, is shown to the user.
-			MessageBox.Show(documentText.Substring(documentText.IndexOf(StringDecoder.vo(-180807530)) + 1, documentText.IndexOf(StringDecoder.vo(-180807522)) - documentText.IndexOf(StringDecoder.vo(-180807530)) - 1), AppState2.xk(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(documentText.Substring(documentText.IndexOf(StringDecoder.vo(-180807530)) + 1, documentText.IndexOf(StringDecoder.vo(-180807522)) - documentText.IndexOf(StringDecoder.vo(-180807530)) - 1), AppState2.Title(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 	}
 	private void OnFormLoad(object sender, System.EventArgs e)
@@ -882,7 +882,7 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 		this.detailsValidator.SetCompareControl(this.waitButton, null);
 		this.detailsValidator.SetCustomError(this.waitButton, null);
 		this.loginValidator.SetCustomError(this.waitButton, null);
-		this.waitButton.Image = ResourceLoader.xd();
+		this.waitButton.Image = ResourceLoader.WaitImage();
 		this.waitButton.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 		this.waitButton.Location = new System.Drawing.Point(148, 9);
 		this.waitButton.Name = StringDecoder.vo(-180805817);

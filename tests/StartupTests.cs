@@ -51,7 +51,7 @@ public class WindowTests
         using (MainForm registered = new MainForm())
         {
             registered.Show();
-            registered.cq = true;
+            registered.Registered = true;
             registered.Close();
             Assert.Equal(DialogResult.OK, registered.DialogResult);
         }
