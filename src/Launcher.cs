@@ -74,8 +74,8 @@ internal static class Launcher
             // after it closes.
             if (!Registration.Check())
             {
-                MainForm DatabaseSettings = new MainForm();
-                DatabaseSettings.ShowDialog();
+                MainForm UnregisteredForm = new MainForm();
+                UnregisteredForm.ShowDialog();
             }
 
             // With neither startup nor scheduled processing enabled, nothing else runs and the
@@ -124,7 +124,7 @@ internal static class Launcher
                                     // and only when it is empty is CertifThumb searched as a
                                     // subject name; validOnly is false, so expired certificates
                                     // also match.
-                                    if (CertifOU.ToString() != string.Empty)
+                                    if (CertifOU != string.Empty)
                                     {
                                         col = store.Certificates.Find(X509FindType.FindBySerialNumber, CertifOU, false);
                                     }
@@ -133,13 +133,12 @@ internal static class Launcher
                                         col = store.Certificates.Find(X509FindType.FindBySubjectName, CertifThumb, false);
                                     }
                                     store.Close();
-                                    X509Certificate2 cert = new X509Certificate2();
 
                                     // With no match, the profile keeps no certificate and no
                                     // chain, but signing is still attempted with it.
                                     if (col.Count > 0)
                                     {
-                                        cert = col[0];
+                                        X509Certificate2 cert = col[0];
                                         X509CertificateParser cp = new X509CertificateParser();
                                         // The chain holds only the signing certificate itself,
                                         // converted to BouncyCastle form.
