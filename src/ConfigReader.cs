@@ -37,10 +37,10 @@ public sealed class ConfigReader
     {
         if (ConfigReader.ParsesAsTrue(value))
         {
-            return new decimal(100, 0, 0, false, 2);
+            return 1.00m;
         }
         string text = (value == null) ? StringDecoder.GetResourceString(-180801726) : value.ToString();
-        decimal result = new decimal(0, 0, 0, false, 1);
+        decimal result = 0.0m;
 
         decimal.TryParse(text, out result);
         return result;

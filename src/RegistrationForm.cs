@@ -165,7 +165,6 @@ public sealed class RegistrationForm : System.Windows.Forms.Form
 
 	protected void OnBrowserProgress(object sender, System.Windows.Forms.WebBrowserProgressChangedEventArgs e)
 	{
-		int currentProgress = (int)e.CurrentProgress;
 	}
 	protected void OnBrowserNavigated(object sender, System.Windows.Forms.WebBrowserNavigatedEventArgs e)
 	{
